@@ -30,9 +30,9 @@ internal partial class Module1
     [FixedAddressValueType]
     internal static ulong __exit_list_size_app_domain;
     [FixedAddressValueType]
-    internal static unsafe delegate*<void>* __onexitbegin_app_domain;
+    internal static unsafe void** __onexitbegin_app_domain;
     [FixedAddressValueType]
-    internal static unsafe delegate*<void>* __onexitend_app_domain;
+    internal static unsafe void** __onexitend_app_domain;
     [FixedAddressValueType]
     internal static int lockRefCount;
     [FixedAddressValueType]
@@ -923,7 +923,7 @@ internal partial class Module1
             System.IntPtr p = System.Runtime.InteropServices.Marshal.AllocHGlobal(256);
             // The list pointer is stored in encoded form, so it must be passed through
             // DecodePointer before it is read or written through.
-            oe = (delegate*<void>*)EncodePointer(p.ToPointer());
+            oe = (void**)EncodePointer(p.ToPointer());
             // Start equal to end means the list is empty.
             of = oe;
             od = (ulong)32;
@@ -943,7 +943,7 @@ internal partial class Module1
         if (initializeLock() == backUpInitializers)
         {
             System.IntPtr p = System.Runtime.InteropServices.Marshal.AllocHGlobal(256);
-            __onexitbegin_app_domain = (delegate*<void>*)EncodePointer(p.ToPointer());
+            __onexitbegin_app_domain = (void**)EncodePointer(p.ToPointer());
             __onexitend_app_domain = __onexitbegin_app_domain;
             __exit_list_size_app_domain = (ulong)32;
         }
@@ -984,293 +984,293 @@ internal partial class Module1
     [System.Security.SecurityCritical]
     [System.Runtime.ConstrainedExecution.ReliabilityContract(System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState, System.Runtime.ConstrainedExecution.Cer.Success)]
     public static extern unsafe void* EncodePointer(void* Ptr);
-    [DllImport("", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("__Internal", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
     internal static extern unsafe std.locale.id* wr(std.locale.id* p0, ulong p1);
-    [DllImport("", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("__Internal", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
     internal static extern unsafe void* @new(ulong p0);
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
-    [DllImport("", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("__Internal", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
     internal static extern unsafe _iobuf* fpAlloc(sbyte* p0, int p1, _iobuf* p2);
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
-    [DllImport("", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("__Internal", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
     internal static extern unsafe void* LocalFree(void* p0);
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
-    [DllImport("", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("__Internal", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
     internal static extern unsafe sbyte** RawMetaDataIO(_iobuf* p0, int p1, int p2, int p3, sbyte** p4);
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
-    [DllImport("", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("__Internal", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
     internal static extern unsafe void fpSETflag(_iobuf* p0, int p1);
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
-    [DllImport("", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("__Internal", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
     internal static extern unsafe void* HCalloc(ulong p0, ulong p1);
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
-    [DllImport("", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("__Internal", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
     internal static extern unsafe int Promote(_iobuf* p0, void* p1);
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
-    [DllImport("", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("__Internal", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
     internal static extern int __CxxQueryExceptionSize();
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
-    [DllImport("", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("__Internal", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
     internal static extern unsafe int __CxxDetectRethrow(void* p0);
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
-    [DllImport("", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("__Internal", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
     internal static extern unsafe int DKCheck(sbyte* p0);
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
-    [DllImport("", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("__Internal", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
     internal static extern unsafe int GDBGetNumFields(GDBLayer_t* p0);
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
-    [DllImport("", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("__Internal", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
     internal static extern unsafe double atof(sbyte* p0);
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
-    [DllImport("", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("__Internal", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
     internal static extern unsafe void SysFreeString(char* p0);
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
-    [DllImport("", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("__Internal", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
     internal static extern unsafe void GDBFreeAttInfo(GDBLayer_t* p0);
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
-    [DllImport("", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("__Internal", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
     internal static extern unsafe void _CxxThrowException(void* p0, _s__ThrowInfo* p1);
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
-    [DllImport("", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("__Internal", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
     internal static extern unsafe int OleRun(IUnknown* p0);
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
-    [DllImport("", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("__Internal", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
     internal static extern unsafe int GDBGetNumShapes(GDBLayer_t* p0);
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
-    [DllImport("", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("__Internal", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
     internal static extern unsafe int memcpy_s(void* p0, ulong p1, void* p2, ulong p3);
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
-    [DllImport("", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("__Internal", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
     internal static extern unsafe void* HMalloc(ulong p0);
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
-    [DllImport("", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("__Internal", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
     internal static extern unsafe sbyte* IMPGetCWD();
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
-    [DllImport("", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("__Internal", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
     internal static extern int isupper(int p0);
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
-    [DllImport("", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("__Internal", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
     internal static extern unsafe int Geosys2ProjInfo(ProjInfo_t* p0, sbyte* p1, double p2, double p3, double p4, double p5);
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
-    [DllImport("", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("__Internal", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
     internal static extern unsafe void fpDealloc(_iobuf* p0);
     [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern void _com_issue_error(int p0);
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
-    [DllImport("", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("__Internal", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
     internal static extern unsafe int GDBGetNext(GDBLayer_t* p0, int p1);
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
-    [DllImport("", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("__Internal", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
     internal static extern unsafe void __CxxUnregisterExceptionObject(void* p0, int p1);
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
-    [DllImport("", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("__Internal", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
     internal static extern unsafe void IMPErrChar(int p0, int p1, sbyte* p2, sbyte* p3);
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
-    [DllImport("", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("__Internal", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
     internal static extern unsafe void delete(void* p0);
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
-    [DllImport("", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("__Internal", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
     internal static extern unsafe int fpTestFlag(_iobuf* p0, int p1);
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
-    [DllImport("", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("__Internal", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
     internal static extern int isdigit(int p0);
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
-    [DllImport("", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("__Internal", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
     internal static extern unsafe int GDBGetFieldWidth(GDBLayer_t* p0, int p1, int* p2, int* p3);
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
-    [DllImport("", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("__Internal", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
     internal static extern unsafe int __CxxExceptionFilter(void* p0, void* p1, int p2, void* p3);
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
-    [DllImport("", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("__Internal", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
     internal static extern unsafe void RawClose(_iobuf* p0);
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
-    [DllImport("", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("__Internal", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
     internal static extern unsafe void ws(void* p0);
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
-    [DllImport("", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("__Internal", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
     internal static extern int isalpha(int p0);
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
-    [DllImport("", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("__Internal", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
     internal static extern unsafe void GDBAddAttInfo(GDBLayer_t* p0, sbyte* p1, int p2, GDBField* p3);
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
-    [DllImport("", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("__Internal", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
     internal static extern unsafe sbyte* GDBGenFieldFormat(int p0, int p1, int p2, int p3);
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
-    [DllImport("", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("__Internal", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
     internal static extern unsafe sbyte* strtok(sbyte* p0, sbyte* p1);
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
-    [DllImport("", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("__Internal", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
     internal static extern unsafe sbyte* fp2filename(_iobuf* p0);
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
-    [DllImport("", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("__Internal", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
     internal static extern unsafe sbyte* strncpy(sbyte* p0, sbyte* p1, ulong p2);
     [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe char* wt(sbyte* p0);
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
-    [DllImport("", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("__Internal", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
     internal static extern unsafe GDBLayerType_e GDBGetLayerType(GDBLayer_t* p0, int p1);
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
-    [DllImport("", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("__Internal", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
     internal static extern unsafe int DecodeGeosys(sbyte* p0, sbyte* p1);
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
-    [DllImport("", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("__Internal", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
     internal static extern unsafe GDBLayer_t* GDBIncreaseLayerArray(_iobuf* p0, GDBLayer_t*** p1, int* p2);
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
-    [DllImport("", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("__Internal", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
     internal static extern unsafe void RawDefine(_iobuf* p0, int p1, int p2, int p3, int p4, int p5, int p6);
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
-    [DllImport("", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("__Internal", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
     internal static extern unsafe int GDBGetFieldIndex(GDBLayer_t* p0, sbyte* p1);
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
-    [DllImport("", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("__Internal", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void VariantInit(tagVARIANT* p0);
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
-    [DllImport("", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("__Internal", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
     internal static extern unsafe int atoi(sbyte* p0);
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
-    [DllImport("", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("__Internal", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
     internal static extern unsafe int GDBGetFirst(GDBLayer_t* p0);
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
-    [DllImport("", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("__Internal", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
     internal static extern unsafe void* memchr(void* p0, int p1, ulong p2);
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
-    [DllImport("", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("__Internal", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
     internal static extern unsafe sbyte* GDBGetFieldName(GDBLayer_t* p0, int p1);
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
-    [DllImport("", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("__Internal", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
     internal static extern unsafe void _GDBSetNumShapes(GDBLayer_t* p0, int p1);
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
-    [DllImport("", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("__Internal", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
     internal static extern unsafe calmetix.core.fileio.File* wu(calmetix.core.fileio.File* p0, sbyte* p1);
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
-    [DllImport("", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("__Internal", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
     internal static extern unsafe void wv(calmetix.core.fileio.File* p0);
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
-    [DllImport("", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("__Internal", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
     [return: MarshalAs(UnmanagedType.U1)]
     internal static extern unsafe bool ww(calmetix.core.fileio.File* p0);
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
-    [DllImport("", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("__Internal", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
     internal static extern unsafe std.bd* wx(calmetix.core.fileio.File* p0, std.bd* p1);
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
-    [DllImport("", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("__Internal", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
     internal static extern unsafe std.bd* wy(calmetix.core.fileio.File* p0, std.bd* p1);
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
-    [DllImport("", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("__Internal", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
     internal static extern unsafe std.bd* wz(calmetix.core.fileio.File* p0, std.bd* p1);
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
-    [DllImport("", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("__Internal", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
     internal static extern unsafe sbyte* strchr(sbyte* p0, int p1);
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
-    [DllImport("", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("__Internal", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
     internal static extern unsafe int GDBGetFieldType(GDBLayer_t* p0, int p1);
     [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void _com_issue_errorex(int p0, IUnknown* p1, _GUID* p2);
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
-    [DllImport("", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("__Internal", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
     internal static extern unsafe int __CxxRegisterExceptionObject(void* p0, void* p1);
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
-    [DllImport("", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("__Internal", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
     internal static extern unsafe int VariantCopy(tagVARIANT* p0, tagVARIANT* p1);
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
-    [DllImport("", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("__Internal", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
     internal static extern unsafe GDBShape* GDBShapeAlloc(GDBLayer_t* p0);
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
-    [DllImport("", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("__Internal", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
     internal static extern unsafe sbyte* strstr(sbyte* p0, sbyte* p1);
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
-    [DllImport("", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("__Internal", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
     internal static extern unsafe int GetSPANSStudyAreaProjection(sbyte* p0, ProjInfo_t* p1, double* p2, double* p3, int* p4);
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
-    [DllImport("", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("__Internal", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
     internal static extern unsafe int GDBIsNoData(GDBLayer_t* p0, GDBField* p1, int p2);
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
-    [DllImport("", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("__Internal", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
     internal static extern unsafe void free(void* p0);
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
-    [DllImport("", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("__Internal", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
     internal static extern unsafe void* memmove(void* p0, void* p1, ulong p2);
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
-    [DllImport("", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("__Internal", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
     internal static extern unsafe int GDBLayer2Segment(GDBLayer_t* p0);
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
-    [DllImport("", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("__Internal", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern unsafe sbyte* _(sbyte* p0);
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
-    [DllImport("", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("__Internal", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
     internal static extern unsafe int CoCreateInstance(_GUID* p0, IUnknown* p1, uint p2, _GUID* p3, void** p4);
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
-    [DllImport("", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("__Internal", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
     internal static extern unsafe int GDBAddPointLayerMetadata(GDBLayer_t* p0, sbyte*** p1);
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
-    [DllImport("", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("__Internal", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
     internal static extern unsafe sbyte* LSCEatAllWS(sbyte* p0);
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
-    [DllImport("", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("__Internal", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
     internal static extern unsafe int VariantClear(tagVARIANT* p0);
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
-    [DllImport("", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("__Internal", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
     internal static extern unsafe int EPSGtoProjInfo(sbyte* p0, ProjInfo_t* p1, sbyte* p2);
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
-    [DllImport("", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("__Internal", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
     internal static extern unsafe sbyte* HString(sbyte* p0);
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
-    [DllImport("", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("__Internal", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
     internal static extern unsafe void xa(sbyte* p0);
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
-    [DllImport("", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("__Internal", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
     internal static extern unsafe void xb(sbyte* p0);
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
-    [DllImport("", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("__Internal", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
     internal static extern void xc();
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
-    [DllImport("", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("__Internal", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
     internal static extern unsafe sbyte* xd(int p0);
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
-    [DllImport("", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("__Internal", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
     internal static extern unsafe sbyte* xe(int p0);
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
-    [DllImport("", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("__Internal", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
     internal static extern unsafe sbyte** SetAuxEntry(sbyte** p0, sbyte* p1, sbyte* p2);
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
-    [DllImport("", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("__Internal", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
     internal static extern unsafe void InitProjInfo(ProjInfo_t* p0, int p1);
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
-    [DllImport("", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("__Internal", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
     internal static extern unsafe GDBLayer_t* GDBGetLayer(_iobuf* p0, int p1);
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
-    [DllImport("", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("__Internal", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
     internal static extern unsafe void _GDBSetExtents(GDBLayer_t* p0, GDBVertex* p1, GDBVertex* p2);
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
-    [DllImport("", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("__Internal", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
     internal static extern unsafe int _stricmp(sbyte* p0, sbyte* p1);
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
-    [DllImport("", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("__Internal", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
     internal static extern unsafe _iobuf* GDBLayer2fp(GDBLayer_t* p0);
     [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void* _getFiberPtrId();
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
-    [DllImport("", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("__Internal", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
     internal static extern void _amsg_exit(int p0);
     [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern void __security_init_cookie();
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
-    [DllImport("", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("__Internal", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
     internal static extern void Sleep(uint p0);
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
-    [DllImport("", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("__Internal", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
     internal static extern void _cexit();
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
-    [DllImport("", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("__Internal", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
     internal static extern unsafe int __FrameUnwindFilter(_EXCEPTION_POINTERS* p0);
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
-    [DllImport("", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("__Internal", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
     internal static extern void terminate();
 }

@@ -1,0 +1,111 @@
+internal partial class Module1
+{
+    /// <summary>
+    /// The process exit list: its start and end, both stored encoded, and its capacity in entries.
+    /// A capacity of 0 means the list is not set up. The entries are held as void*, because Mono
+    /// cannot compile a method that uses a pointer to a function pointer.
+    /// </summary>
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static unsafe void** oe;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static unsafe void** of;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static ulong od;
+    /// <summary>
+    /// Adds func at the end of the process exit list, doubling the list when it is full. Returns
+    /// -1 when there is no lock, because the list was never set up.
+    /// </summary>
+    [System.Security.SecurityCritical]
+    internal static unsafe int _atexit_m(delegate*<void> func)
+    {
+        if (!tryEnterLock())
+        {
+            return -1;
+        }
+        try
+        {
+            void** begin = (void**)DecodePointer(oe);
+            void** end = (void**)DecodePointer(of);
+            ulong count = (ulong)(end - begin);
+            if (count >= od)
+            {
+                begin = (void**)System.Runtime.InteropServices.Marshal.ReAllocHGlobal((nint)begin, (nint)(od * 2 * 8)).ToPointer();
+                end = begin + count;
+                oe = (void**)EncodePointer(begin);
+                od = od * 2;
+            }
+            *end = (void*)func;
+            of = (void**)EncodePointer(end + 1);
+        }
+        finally
+        {
+            exitLock();
+        }
+        return 0;
+    }
+    [System.Security.SecurityCritical]
+    internal static unsafe void _exit_callback()
+    {
+        runExitList(ref oe, ref of, ref od);
+        destroyLock();
+    }
+    [System.Security.SecurityCritical]
+    internal static unsafe void _app_exit_callback()
+    {
+        runExitList(ref __onexitbegin_app_domain, ref __onexitend_app_domain, ref __exit_list_size_app_domain);
+        destroyLock();
+    }
+    /// <summary>
+    /// Calls the handlers of a list that was set up, last added first, clearing each entry before
+    /// its handler runs; then frees the list and leaves it empty, so that a later start sets it up
+    /// anew.
+    /// </summary>
+    [System.Security.SecurityCritical]
+    internal static unsafe void runExitList(ref void** onexitbegin, ref void** onexitend, ref ulong size)
+    {
+        if (size != 0)
+        {
+            void** begin = (void**)DecodePointer(onexitbegin);
+            void** end = (void**)DecodePointer(onexitend);
+            while (--end >= begin)
+            {
+                delegate*<void> func = (delegate*<void>)*end;
+                *end = null;
+                func();
+            }
+            System.Runtime.InteropServices.Marshal.FreeHGlobal((nint)begin);
+            onexitbegin = (void**)EncodePointer(null);
+            onexitend = onexitbegin;
+            size = 0;
+        }
+    }
+    /// <summary>
+    /// Stores value as the lock object, in a new GCHandle while lockHandle is empty.
+    /// </summary>
+    [System.Security.SecurityCritical]
+    internal static unsafe void wd(object value)
+    {
+        if (lockHandle == null)
+        {
+            lockHandle = (void*)(nint)System.Runtime.InteropServices.GCHandle.Alloc(value);
+            return;
+        }
+        System.Runtime.InteropServices.GCHandle gcHandle = System.Runtime.InteropServices.GCHandle.FromIntPtr((nint)lockHandle);
+        gcHandle.Target = value;
+    }
+    [System.Security.SecuritySafeCritical]
+    internal static unsafe object we()
+    {
+        if (lockHandle == null)
+        {
+            return null;
+        }
+        return System.Runtime.InteropServices.GCHandle.FromIntPtr((nint)lockHandle).Target;
+    }
+    [System.Security.SecurityCritical]
+    internal static unsafe void wf()
+    {
+        System.Runtime.InteropServices.GCHandle.FromIntPtr((nint)lockHandle).Free();
+        lockHandle = null;
+    }
+}

@@ -1,0 +1,74 @@
+using System.Runtime.InteropServices;
+
+internal partial class Module1
+{
+    /// <summary>
+    /// Constructs an ADONETInfo in place by creating its four handles.
+    /// </summary>
+    [System.Security.SecuritySafeCritical]
+    internal static unsafe ADONETInfo* qw(ADONETInfo* info)
+    {
+        connectionHandleCreate(&info->connection);
+        adapterHandleCreate(&info->adapter);
+        dataSetHandleCreate(&info->dataSet);
+        readerHandleCreate(&info->reader);
+        return info;
+    }
+    [System.Security.SecurityCritical]
+    internal static unsafe void qx(ADONETInfo* info)
+    {
+        readerHandleFree(&info->reader);
+        dataSetHandleFree(&info->dataSet);
+        adapterHandleFree(&info->adapter);
+        connectionHandleFree(&info->connection);
+    }
+    /// <summary>
+    /// Drops one reference to a _bstr_t's shared data; the last one frees the BSTR, the narrow copy
+    /// and the data block.
+    /// </summary>
+    internal static unsafe void qn(ulong data)
+    {
+        if (System.Threading.Interlocked.Decrement(ref *(int*)(data + 16)) == 0)
+        {
+            SysFreeString(*(char**)data);
+            delete(*(void**)(data + 8));
+            delete((void*)data);
+        }
+    }
+    /// <summary>
+    /// Tidies a string: when built and the text is on the heap, its first newSize chars move in
+    /// place and the block is freed. The string is then in place with size newSize.
+    /// </summary>
+    internal static unsafe void tm(std.bd* s, [MarshalAs(UnmanagedType.U1)] bool built, ulong newSize)
+    {
+        if (built && *(ulong*)((byte*)s + 24) > 15)
+        {
+            sbyte* block = *(sbyte**)s;
+            memcpy_s((void*)s, (ulong)16, (void*)block, newSize);
+            delete((void*)block);
+        }
+        *(ulong*)((byte*)s + 24) = (ulong)15;
+        *(ulong*)((byte*)s + 16) = newSize;
+        *((sbyte*)s + newSize) = (sbyte)0;
+    }
+    /// <summary>
+    /// Moves right into target: a heap block is taken over, in-place text is copied with its zero.
+    /// right is left empty without freeing the block it gave away.
+    /// </summary>
+    internal static unsafe void tf(std.bd* target, std.bd* _Right)
+    {
+        ulong size = *(ulong*)((byte*)_Right + 16);
+        ulong capacity = *(ulong*)((byte*)_Right + 24);
+        if (capacity > 15)
+        {
+            *(long*)target = *(long*)_Right;
+        }
+        else
+        {
+            memcpy_s((void*)target, (ulong)16, (void*)_Right, size + 1);
+        }
+        *(ulong*)((byte*)target + 16) = size;
+        *(ulong*)((byte*)target + 24) = capacity;
+        tm(_Right, false, (ulong)0);
+    }
+}
