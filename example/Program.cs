@@ -17,14 +17,14 @@ internal static unsafe class Program
         Console.WriteLine("ADONETInfo holds DataSet " + Module1.dataSetHandleGet(&info->dataSet).DataSetName);
         Module1.deleteADONETInfo(info);
 
-        std.bd source, target;
+        std.basic_string source, target;
         string text = "a text too long to stay in place";
         sbyte* block = (sbyte*)Module1.@new((ulong)text.Length + 1);
         Marshal.Copy(System.Text.Encoding.ASCII.GetBytes(text + "\0"), 0, (IntPtr)block, text.Length + 1);
         *(sbyte**)&source = block;
         *(ulong*)((byte*)&source + 16) = (ulong)text.Length;
         *(ulong*)((byte*)&source + 24) = (ulong)text.Length;
-        Module1.tm(&target, false, 0);
+        Module1.tidyString(&target, false, 0);
         Module1.assignString(&target, &source);
         Console.WriteLine("std::string moved: \"" + new string(*(sbyte**)&target) + "\", source size " + *(ulong*)((byte*)&source + 16));
         Module1.destroyString(&target);

@@ -6,11 +6,11 @@ internal partial class Module1
     /// cannot compile a method that uses a pointer to a function pointer.
     /// </summary>
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static unsafe void** oe;
+    internal static unsafe void** __onexitbegin_m;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static unsafe void** of;
+    internal static unsafe void** __onexitend_m;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static ulong od;
+    internal static ulong __exit_list_size;
     /// <summary>
     /// Adds func at the end of the process exit list, doubling the list when it is full. Returns
     /// -1 when there is no lock, because the list was never set up.
@@ -24,18 +24,18 @@ internal partial class Module1
         }
         try
         {
-            void** begin = (void**)DecodePointer(oe);
-            void** end = (void**)DecodePointer(of);
+            void** begin = (void**)DecodePointer(__onexitbegin_m);
+            void** end = (void**)DecodePointer(__onexitend_m);
             ulong count = (ulong)(end - begin);
-            if (count >= od)
+            if (count >= __exit_list_size)
             {
-                begin = (void**)System.Runtime.InteropServices.Marshal.ReAllocHGlobal((nint)begin, (nint)(od * 2 * 8)).ToPointer();
+                begin = (void**)System.Runtime.InteropServices.Marshal.ReAllocHGlobal((nint)begin, (nint)(__exit_list_size * 2 * 8)).ToPointer();
                 end = begin + count;
-                oe = (void**)EncodePointer(begin);
-                od = od * 2;
+                __onexitbegin_m = (void**)EncodePointer(begin);
+                __exit_list_size = __exit_list_size * 2;
             }
             *end = (void*)func;
-            of = (void**)EncodePointer(end + 1);
+            __onexitend_m = (void**)EncodePointer(end + 1);
         }
         finally
         {
@@ -46,7 +46,7 @@ internal partial class Module1
     [System.Security.SecurityCritical]
     internal static unsafe void _exit_callback()
     {
-        runExitList(ref oe, ref of, ref od);
+        runExitList(ref __onexitbegin_m, ref __onexitend_m, ref __exit_list_size);
         destroyLock();
     }
     [System.Security.SecurityCritical]
@@ -83,7 +83,7 @@ internal partial class Module1
     /// Stores value as the lock object, in a new GCHandle while lockHandle is empty.
     /// </summary>
     [System.Security.SecurityCritical]
-    internal static unsafe void wd(object value)
+    internal static unsafe void storeLockObject(object value)
     {
         if (lockHandle == null)
         {
@@ -94,7 +94,7 @@ internal partial class Module1
         gcHandle.Target = value;
     }
     [System.Security.SecuritySafeCritical]
-    internal static unsafe object we()
+    internal static unsafe object getLockObject()
     {
         if (lockHandle == null)
         {
@@ -103,7 +103,7 @@ internal partial class Module1
         return System.Runtime.InteropServices.GCHandle.FromIntPtr((nint)lockHandle).Target;
     }
     [System.Security.SecurityCritical]
-    internal static unsafe void wf()
+    internal static unsafe void freeLockHandle()
     {
         System.Runtime.InteropServices.GCHandle.FromIntPtr((nint)lockHandle).Free();
         lockHandle = null;

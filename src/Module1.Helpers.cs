@@ -6,7 +6,7 @@ internal partial class Module1
     /// Constructs an ADONETInfo in place by creating its four handles.
     /// </summary>
     [System.Security.SecuritySafeCritical]
-    internal static unsafe ADONETInfo* qw(ADONETInfo* info)
+    internal static unsafe ADONETInfo* constructADONETInfo(ADONETInfo* info)
     {
         connectionHandleCreate(&info->connection);
         adapterHandleCreate(&info->adapter);
@@ -15,7 +15,7 @@ internal partial class Module1
         return info;
     }
     [System.Security.SecurityCritical]
-    internal static unsafe void qx(ADONETInfo* info)
+    internal static unsafe void destructADONETInfo(ADONETInfo* info)
     {
         readerHandleFree(&info->reader);
         dataSetHandleFree(&info->dataSet);
@@ -26,7 +26,7 @@ internal partial class Module1
     /// Drops one reference to a _bstr_t's shared data; the last one frees the BSTR, the narrow copy
     /// and the data block.
     /// </summary>
-    internal static unsafe void qn(ulong data)
+    internal static unsafe void releaseBstrData(ulong data)
     {
         if (System.Threading.Interlocked.Decrement(ref *(int*)(data + 16)) == 0)
         {
@@ -39,7 +39,7 @@ internal partial class Module1
     /// Tidies a string: when built and the text is on the heap, its first newSize chars move in
     /// place and the block is freed. The string is then in place with size newSize.
     /// </summary>
-    internal static unsafe void tm(std.bd* s, [MarshalAs(UnmanagedType.U1)] bool built, ulong newSize)
+    internal static unsafe void tidyString(std.basic_string* s, [MarshalAs(UnmanagedType.U1)] bool built, ulong newSize)
     {
         if (built && *(ulong*)((byte*)s + 24) > 15)
         {
@@ -55,7 +55,7 @@ internal partial class Module1
     /// Moves right into target: a heap block is taken over, in-place text is copied with its zero.
     /// right is left empty without freeing the block it gave away.
     /// </summary>
-    internal static unsafe void tf(std.bd* target, std.bd* _Right)
+    internal static unsafe void moveString(std.basic_string* target, std.basic_string* _Right)
     {
         ulong size = *(ulong*)((byte*)_Right + 16);
         ulong capacity = *(ulong*)((byte*)_Right + 24);
@@ -69,6 +69,6 @@ internal partial class Module1
         }
         *(ulong*)((byte*)target + 16) = size;
         *(ulong*)((byte*)target + 24) = capacity;
-        tm(_Right, false, (ulong)0);
+        tidyString(_Right, false, (ulong)0);
     }
 }

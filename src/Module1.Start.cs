@@ -5,15 +5,16 @@ internal partial class Module1
     /// <summary>
     /// Number of domains that have the module initialized.
     /// </summary>
-    internal static int nt;
+    internal static int domainCount;
     /// <summary>
-    /// np: process start-up done. ns: native start-up done. nw: native start-up was run by this
-    /// module, so _cexit is owed at shut-down. nr: the module was entered in the default domain.
+    /// hasPerProcess: process start-up done. hasNative: native start-up done. ranNativeStartup:
+    /// native start-up was run by this module, so _cexit is owed at shut-down. entered: the module
+    /// was entered, so the default domain is uninitialized when the last domain leaves.
     /// </summary>
-    internal static bool np;
-    internal static bool ns;
-    internal static bool nw;
-    internal static bool nr;
+    internal static bool hasPerProcess;
+    internal static bool hasNative;
+    internal static bool ranNativeStartup;
+    internal static bool entered;
     internal static uint __native_dllmain_reason = uint.MaxValue;
     internal static __enative_startup_state __native_startup_state;
     /// <summary>
@@ -36,7 +37,7 @@ internal partial class Module1
         resetInitializedPerProcess();
         resetInitializedPerAppDomain();
         resetInitializedNative();
-        b.LanguageSupport support;
+        CrtImplementationDetails.LanguageSupport support;
         languageSupportConstruct(&support);
         try
         {
@@ -65,7 +66,7 @@ internal partial class Module1
         }
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool uv()
+    internal static bool hasPerProcessInitializers()
     {
         return perProcessInitializers.Length != 0;
     }
@@ -73,7 +74,7 @@ internal partial class Module1
     /// This module's native half has no initializers to run.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool uw()
+    internal static bool hasNativeInitializers()
     {
         return false;
     }
@@ -81,17 +82,17 @@ internal partial class Module1
     /// Each stage stores its message first, so that a failure names the stage that raised it.
     /// </summary>
     [System.Security.SecurityCritical]
-    internal static unsafe void vn(b.LanguageSupport* support)
+    internal static unsafe void initializeModule(CrtImplementationDetails.LanguageSupport* support)
     {
         isDefaultDomain = System.AppDomain.CurrentDomain.IsDefaultAppDomain();
-        nr = true;
-        messageHandleSet((cg*)support, "The C++ module failed to load during vtable initialization.\n");
-        initializedVtables = b.Progress.State.Started;
-        initializedVtables = b.Progress.State.Finished;
+        entered = true;
+        messageHandleSet((gcroot_String*)support, "The C++ module failed to load during vtable initialization.\n");
+        initializedVtables = CrtImplementationDetails.Progress.State.Started;
+        initializedVtables = CrtImplementationDetails.Progress.State.Finished;
         if (isDefaultDomain)
         {
-            messageHandleSet((cg*)support, "The C++ module failed to load during native initialization.\n");
-            initializedNative = b.Progress.State.Started;
+            messageHandleSet((gcroot_String*)support, "The C++ module failed to load during native initialization.\n");
+            initializedNative = CrtImplementationDetails.Progress.State.Started;
             if (!isSafeForManagedCode())
             {
                 throw new System.InvalidOperationException();
@@ -100,24 +101,24 @@ internal partial class Module1
             {
                 __native_startup_state = __enative_startup_state.__initializing;
                 __native_startup_state = __enative_startup_state.__initialized;
-                nw = true;
+                ranNativeStartup = true;
             }
-            ns = true;
-            initializedNative = b.Progress.State.Finished;
-            messageHandleSet((cg*)support, "The C++ module failed to load during process initialization.\n");
-            initializedPerProcess = b.Progress.State.Started;
+            hasNative = true;
+            initializedNative = CrtImplementationDetails.Progress.State.Finished;
+            messageHandleSet((gcroot_String*)support, "The C++ module failed to load during process initialization.\n");
+            initializedPerProcess = CrtImplementationDetails.Progress.State.Started;
             runInitializers(perProcessInitializers);
-            np = true;
-            initializedPerProcess = b.Progress.State.Finished;
+            hasPerProcess = true;
+            initializedPerProcess = CrtImplementationDetails.Progress.State.Finished;
         }
         else if (needsInitialization())
         {
             initializeDefaultAppDomain(support);
         }
-        messageHandleSet((cg*)support, "The C++ module failed to load during appdomain initialization.\n");
-        initializedPerAppDomain = b.Progress.State.Started;
+        messageHandleSet((gcroot_String*)support, "The C++ module failed to load during appdomain initialization.\n");
+        initializedPerAppDomain = CrtImplementationDetails.Progress.State.Started;
         runInitializers(perAppDomainInitializers);
-        initializedPerAppDomain = b.Progress.State.Finished;
+        initializedPerAppDomain = CrtImplementationDetails.Progress.State.Finished;
         isInitialized = 1;
         initializeUninitializer(support);
     }
@@ -126,12 +127,12 @@ internal partial class Module1
     /// in the default domain.
     /// </summary>
     [System.Security.SecurityCritical]
-    internal static unsafe void uz()
+    internal static unsafe void callInDefaultDomain()
     {
         doNothing(null);
     }
     [System.Security.SecurityCritical]
-    internal static unsafe void vq()
+    internal static unsafe void uninitializeDefaultDomainIfNeeded()
     {
         if (needsUninitialization())
         {

@@ -6,7 +6,7 @@ using System.Security;
 internal partial class Module1
 {
     [FixedAddressValueType]
-    internal static b.Progress.State initializedVtables;
+    internal static CrtImplementationDetails.Progress.State initializedVtables;
     [FixedAddressValueType]
     internal static bool isDefaultDomain;
     /// <summary>
@@ -18,15 +18,15 @@ internal partial class Module1
         return;
     }
     [FixedAddressValueType]
-    internal static b.Progress.State initializedNative;
+    internal static CrtImplementationDetails.Progress.State initializedNative;
     [FixedAddressValueType]
-    internal static b.Progress.State initializedPerProcess;
+    internal static CrtImplementationDetails.Progress.State initializedPerProcess;
     [FixedAddressValueType]
     internal static int uninitialized;
     [FixedAddressValueType]
     internal static int isInitialized;
     [FixedAddressValueType]
-    internal static b.Progress.State initializedPerAppDomain;
+    internal static CrtImplementationDetails.Progress.State initializedPerAppDomain;
     [FixedAddressValueType]
     internal static ulong __exit_list_size_app_domain;
     [FixedAddressValueType]
@@ -186,7 +186,7 @@ internal partial class Module1
         ulong data = (ulong)(*(long*)bstr);
         if (data != (ulong)0L)
         {
-            qn(data);
+            releaseBstrData(data);
             *(long*)bstr = 0L;
         }
     }
@@ -234,7 +234,7 @@ internal partial class Module1
         {
             if (memory != null)
             {
-                info = qw(memory);
+                info = constructADONETInfo(memory);
                 constructed = true;
             }
             else
@@ -261,25 +261,25 @@ internal partial class Module1
         {
             // The object is torn down before its memory is freed. Swapping these two steps would
             // run teardown on freed memory.
-            qx(poADONET);
+            destructADONETInfo(poADONET);
             delete((void*)poADONET);
         }
         return;
     }
-    internal static unsafe std.bd* assignString(std.bd* target, std.bd* _Right)
+    internal static unsafe std.basic_string* assignString(std.basic_string* target, std.basic_string* _Right)
     {
         // Guards against self-assignment: releasing target first would also destroy _Right when
         // both point to the same string.
         if ((nint)target != (nint)_Right)
         {
-            tm(target, true, (ulong)0);
-            tf(target, _Right);
+            tidyString(target, true, (ulong)0);
+            moveString(target, _Right);
         }
         return target;
     }
-    internal static unsafe void destroyString(std.bd* target)
+    internal static unsafe void destroyString(std.basic_string* target)
     {
-        tm(target, true, (ulong)0);
+        tidyString(target, true, (ulong)0);
         return;
     }
     /// <summary>
@@ -290,7 +290,7 @@ internal partial class Module1
     /// </summary>
     [System.Diagnostics.DebuggerStepThrough]
     [System.Security.SecuritySafeCritical]
-    internal static unsafe bf* readerHandleCreate(bf* handle)
+    internal static unsafe gcroot_OleDbDataReader* readerHandleCreate(gcroot_OleDbDataReader* handle)
     {
         // The handle starts with a null target, so Get before Set returns null rather than
         // failing.
@@ -300,7 +300,7 @@ internal partial class Module1
     }
     [System.Diagnostics.DebuggerStepThrough]
     [System.Security.SecurityCritical]
-    internal static unsafe void readerHandleFree(bf* handle)
+    internal static unsafe void readerHandleFree(gcroot_OleDbDataReader* handle)
     {
         nint pointer = new System.IntPtr(*(long*)handle);
         System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle)pointer;
@@ -312,7 +312,7 @@ internal partial class Module1
     }
     [System.Diagnostics.DebuggerStepThrough]
     [System.Security.SecurityCritical]
-    internal static unsafe bf* readerHandleSet(bf* handle, System.Data.OleDb.OleDbDataReader reader)
+    internal static unsafe gcroot_OleDbDataReader* readerHandleSet(gcroot_OleDbDataReader* handle, System.Data.OleDb.OleDbDataReader reader)
     {
         nint pointer = new System.IntPtr(*(long*)handle);
         System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle)pointer;
@@ -322,7 +322,7 @@ internal partial class Module1
         return handle;
     }
     [System.Security.SecuritySafeCritical]
-    internal static unsafe System.Data.OleDb.OleDbDataReader readerHandleGet(bf* handle)
+    internal static unsafe System.Data.OleDb.OleDbDataReader readerHandleGet(gcroot_OleDbDataReader* handle)
     {
         // The cast throws if the stored target is not a reader, for example if a different object
         // type was set through the same slot.
@@ -331,7 +331,7 @@ internal partial class Module1
         return (System.Data.OleDb.OleDbDataReader)gcHandle.Target;
     }
     [System.Security.SecuritySafeCritical]
-    internal static unsafe System.Data.OleDb.OleDbDataReader readerHandleGetConst(bf* handle)
+    internal static unsafe System.Data.OleDb.OleDbDataReader readerHandleGetConst(gcroot_OleDbDataReader* handle)
     {
         nint pointer = new System.IntPtr(*(long*)handle);
         System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle)pointer;
@@ -339,7 +339,7 @@ internal partial class Module1
     }
     [System.Diagnostics.DebuggerStepThrough]
     [System.Security.SecuritySafeCritical]
-    internal static unsafe bi* connectionHandleCreate(bi* handle)
+    internal static unsafe gcroot_OleDbConnection* connectionHandleCreate(gcroot_OleDbConnection* handle)
     {
         System.IntPtr pointer = (nint)System.Runtime.InteropServices.GCHandle.Alloc((object)null);
         *(void**)handle = pointer.ToPointer();
@@ -347,7 +347,7 @@ internal partial class Module1
     }
     [System.Diagnostics.DebuggerStepThrough]
     [System.Security.SecurityCritical]
-    internal static unsafe void connectionHandleFree(bi* handle)
+    internal static unsafe void connectionHandleFree(gcroot_OleDbConnection* handle)
     {
         nint pointer = new System.IntPtr(*(long*)handle);
         System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle)pointer;
@@ -357,7 +357,7 @@ internal partial class Module1
     }
     [System.Diagnostics.DebuggerStepThrough]
     [System.Security.SecurityCritical]
-    internal static unsafe bi* connectionHandleSet(bi* handle, System.Data.OleDb.OleDbConnection connection)
+    internal static unsafe gcroot_OleDbConnection* connectionHandleSet(gcroot_OleDbConnection* handle, System.Data.OleDb.OleDbConnection connection)
     {
         nint pointer = new System.IntPtr(*(long*)handle);
         System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle)pointer;
@@ -365,14 +365,14 @@ internal partial class Module1
         return handle;
     }
     [System.Security.SecuritySafeCritical]
-    internal static unsafe System.Data.OleDb.OleDbConnection connectionHandleGet(bi* handle)
+    internal static unsafe System.Data.OleDb.OleDbConnection connectionHandleGet(gcroot_OleDbConnection* handle)
     {
         nint pointer = new System.IntPtr(*(long*)handle);
         System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle)pointer;
         return (System.Data.OleDb.OleDbConnection)gcHandle.Target;
     }
     [System.Security.SecuritySafeCritical]
-    internal static unsafe System.Data.OleDb.OleDbConnection connectionHandleGetConst(bi* handle)
+    internal static unsafe System.Data.OleDb.OleDbConnection connectionHandleGetConst(gcroot_OleDbConnection* handle)
     {
         nint pointer = new System.IntPtr(*(long*)handle);
         System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle)pointer;
@@ -380,7 +380,7 @@ internal partial class Module1
     }
     [System.Diagnostics.DebuggerStepThrough]
     [System.Security.SecuritySafeCritical]
-    internal static unsafe bj* adapterHandleCreate(bj* handle)
+    internal static unsafe gcroot_OleDbDataAdapter* adapterHandleCreate(gcroot_OleDbDataAdapter* handle)
     {
         System.IntPtr pointer = (nint)System.Runtime.InteropServices.GCHandle.Alloc((object)null);
         *(void**)handle = pointer.ToPointer();
@@ -388,7 +388,7 @@ internal partial class Module1
     }
     [System.Diagnostics.DebuggerStepThrough]
     [System.Security.SecurityCritical]
-    internal static unsafe void adapterHandleFree(bj* handle)
+    internal static unsafe void adapterHandleFree(gcroot_OleDbDataAdapter* handle)
     {
         nint pointer = new System.IntPtr(*(long*)handle);
         System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle)pointer;
@@ -398,7 +398,7 @@ internal partial class Module1
     }
     [System.Diagnostics.DebuggerStepThrough]
     [System.Security.SecurityCritical]
-    internal static unsafe bj* adapterHandleSet(bj* handle, System.Data.OleDb.OleDbDataAdapter adapter)
+    internal static unsafe gcroot_OleDbDataAdapter* adapterHandleSet(gcroot_OleDbDataAdapter* handle, System.Data.OleDb.OleDbDataAdapter adapter)
     {
         nint pointer = new System.IntPtr(*(long*)handle);
         System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle)pointer;
@@ -406,14 +406,14 @@ internal partial class Module1
         return handle;
     }
     [System.Security.SecuritySafeCritical]
-    internal static unsafe System.Data.OleDb.OleDbDataAdapter adapterHandleGet(bj* handle)
+    internal static unsafe System.Data.OleDb.OleDbDataAdapter adapterHandleGet(gcroot_OleDbDataAdapter* handle)
     {
         nint pointer = new System.IntPtr(*(long*)handle);
         System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle)pointer;
         return (System.Data.OleDb.OleDbDataAdapter)gcHandle.Target;
     }
     [System.Security.SecuritySafeCritical]
-    internal static unsafe System.Data.OleDb.OleDbDataAdapter adapterHandleGetConst(bj* handle)
+    internal static unsafe System.Data.OleDb.OleDbDataAdapter adapterHandleGetConst(gcroot_OleDbDataAdapter* handle)
     {
         nint pointer = new System.IntPtr(*(long*)handle);
         System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle)pointer;
@@ -421,7 +421,7 @@ internal partial class Module1
     }
     [System.Diagnostics.DebuggerStepThrough]
     [System.Security.SecuritySafeCritical]
-    internal static unsafe bk* dataSetHandleCreate(bk* handle)
+    internal static unsafe gcroot_DataSet* dataSetHandleCreate(gcroot_DataSet* handle)
     {
         System.IntPtr pointer = (nint)System.Runtime.InteropServices.GCHandle.Alloc((object)null);
         *(void**)handle = pointer.ToPointer();
@@ -429,7 +429,7 @@ internal partial class Module1
     }
     [System.Diagnostics.DebuggerStepThrough]
     [System.Security.SecurityCritical]
-    internal static unsafe void dataSetHandleFree(bk* handle)
+    internal static unsafe void dataSetHandleFree(gcroot_DataSet* handle)
     {
         nint pointer = new System.IntPtr(*(long*)handle);
         System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle)pointer;
@@ -439,7 +439,7 @@ internal partial class Module1
     }
     [System.Diagnostics.DebuggerStepThrough]
     [System.Security.SecurityCritical]
-    internal static unsafe bk* dataSetHandleSet(bk* handle, System.Data.DataSet dataSet)
+    internal static unsafe gcroot_DataSet* dataSetHandleSet(gcroot_DataSet* handle, System.Data.DataSet dataSet)
     {
         nint pointer = new System.IntPtr(*(long*)handle);
         System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle)pointer;
@@ -447,14 +447,14 @@ internal partial class Module1
         return handle;
     }
     [System.Security.SecuritySafeCritical]
-    internal static unsafe System.Data.DataSet dataSetHandleGet(bk* handle)
+    internal static unsafe System.Data.DataSet dataSetHandleGet(gcroot_DataSet* handle)
     {
         nint pointer = new System.IntPtr(*(long*)handle);
         System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle)pointer;
         return (System.Data.DataSet)gcHandle.Target;
     }
     [System.Security.SecuritySafeCritical]
-    internal static unsafe System.Data.DataSet dataSetHandleGetConst(bk* handle)
+    internal static unsafe System.Data.DataSet dataSetHandleGetConst(gcroot_DataSet* handle)
     {
         nint pointer = new System.IntPtr(*(long*)handle);
         System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle)pointer;
@@ -481,7 +481,7 @@ internal partial class Module1
     /// <summary>
     /// _Plist is accepted but not stored; only the node pointer goes into the iterator.
     /// </summary>
-    internal static unsafe std.bb* initListIterator(std.bb* iterator, std.bq* _Pnode, std.bp* _Plist)
+    internal static unsafe std._List_iterator* initListIterator(std._List_iterator* iterator, std._List_node* _Pnode, std._List_val* _Plist)
     {
         *(long*)iterator = (long)_Pnode;
         return iterator;
@@ -506,15 +506,15 @@ internal partial class Module1
     /// </summary>
     internal static void throwNestedModuleLoadException(System.Exception innerException, System.Exception nestedException)
     {
-        throw new b.ModuleLoadExceptionHandlerException("A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n", innerException, nestedException);
+        throw new CrtImplementationDetails.ModuleLoadExceptionHandlerException("A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n", innerException, nestedException);
     }
     internal static void throwModuleLoadException(string errorMessage)
     {
-        throw new b.ModuleLoadException(errorMessage);
+        throw new CrtImplementationDetails.ModuleLoadException(errorMessage);
     }
     internal static void throwModuleLoadException(string errorMessage, System.Exception innerException)
     {
-        throw new b.ModuleLoadException(errorMessage, innerException);
+        throw new CrtImplementationDetails.ModuleLoadException(errorMessage, innerException);
     }
     /// <summary>
     /// Registered handlers run when the module uninitializer raises its event, for example on
@@ -522,7 +522,7 @@ internal partial class Module1
     /// </summary>
     internal static void registerModuleUninitializer(System.EventHandler handler)
     {
-        b.ModuleUninitializer._ModuleUninitializer.AddHandler(handler);
+        CrtImplementationDetails.ModuleUninitializer._ModuleUninitializer.AddHandler(handler);
         return;
     }
     /// <summary>
@@ -543,12 +543,12 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool needsInitialization()
     {
-        return (uv() && !np) || (uw() && !ns && (int)__native_startup_state == 0);
+        return (hasPerProcessInitializers() && !hasPerProcess) || (hasNativeInitializers() && !hasNative && (int)__native_startup_state == 0);
     }
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool needsUninitialization()
     {
-        return nr;
+        return entered;
     }
     internal static void resetIsInitialized()
     {
@@ -567,22 +567,22 @@ internal partial class Module1
     }
     internal static void resetInitializedVtables()
     {
-        initializedVtables = (b.Progress.State)0;
+        initializedVtables = (CrtImplementationDetails.Progress.State)0;
         return;
     }
     internal static void resetInitializedPerProcess()
     {
-        initializedPerProcess = (b.Progress.State)0;
+        initializedPerProcess = (CrtImplementationDetails.Progress.State)0;
         return;
     }
     internal static void resetInitializedPerAppDomain()
     {
-        initializedPerAppDomain = (b.Progress.State)0;
+        initializedPerAppDomain = (CrtImplementationDetails.Progress.State)0;
         return;
     }
     internal static void resetInitializedNative()
     {
-        initializedNative = (b.Progress.State)0;
+        initializedNative = (CrtImplementationDetails.Progress.State)0;
         return;
     }
     /// <summary>
@@ -590,16 +590,16 @@ internal partial class Module1
     /// stage.
     /// </summary>
     [System.Security.SecurityCritical]
-    internal static unsafe void initializeDefaultAppDomain(b.LanguageSupport* support)
+    internal static unsafe void initializeDefaultAppDomain(CrtImplementationDetails.LanguageSupport* support)
     {
-        messageHandleSet((cg*)support, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
-        uz();
+        messageHandleSet((gcroot_String*)support, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
+        callInDefaultDomain();
     }
     [System.Diagnostics.DebuggerStepThrough]
     [System.Security.SecurityCritical]
-    internal static unsafe void initializeUninitializer(b.LanguageSupport* support)
+    internal static unsafe void initializeUninitializer(CrtImplementationDetails.LanguageSupport* support)
     {
-        messageHandleSet((cg*)support, "The C++ module failed to load during registration for the unload events.\n");
+        messageHandleSet((gcroot_String*)support, "The C++ module failed to load during registration for the unload events.\n");
         registerModuleUninitializer(new System.EventHandler(domainUnload));
     }
     [System.Security.SecurityCritical]
@@ -617,16 +617,16 @@ internal partial class Module1
     internal static unsafe int uninitializeDefaultDomain(void* cookie)
     {
         _exit_callback();
-        np = false;
-        if (nw)
+        hasPerProcess = false;
+        if (ranNativeStartup)
         {
             _cexit();
             // Returning the startup state to 0 is what lets the process-wide branch of
             // needsInitialization fire again.
             __native_startup_state = (__enative_startup_state)0;
-            nw = false;
+            ranNativeStartup = false;
         }
-        ns = false;
+        hasNative = false;
         return (int)0u;
     }
     /// <summary>
@@ -644,11 +644,11 @@ internal partial class Module1
         {
             // The result of the decrement is taken before the domain teardown, so the final
             // process-wide step runs only in the domain that dropped the count to zero.
-            bool flag = System.Threading.Interlocked.Decrement(ref nt) == (int)0;
+            bool flag = System.Threading.Interlocked.Decrement(ref domainCount) == (int)0;
             uninitializeAppDomain();
             if (flag)
             {
-                vq();
+                uninitializeDefaultDomainIfNeeded();
             }
         }
         return;
@@ -660,17 +660,17 @@ internal partial class Module1
     [System.Diagnostics.DebuggerStepThrough]
     [System.Security.SecurityCritical]
     [System.Runtime.ConstrainedExecution.ReliabilityContract(System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState, System.Runtime.ConstrainedExecution.Cer.Success)]
-    internal static unsafe void cleanup(b.LanguageSupport* support, System.Exception innerException)
+    internal static unsafe void cleanup(CrtImplementationDetails.LanguageSupport* support, System.Exception innerException)
     {
         try
         {
             // Same order as domainUnload: decrement first, tear down this domain, then do the
             // process-wide step only if this was the last domain.
-            bool flag = System.Threading.Interlocked.Decrement(ref nt) == (int)0;
+            bool flag = System.Threading.Interlocked.Decrement(ref domainCount) == (int)0;
             uninitializeAppDomain();
             if (flag)
             {
-                vq();
+                uninitializeDefaultDomainIfNeeded();
             }
         }
         catch (System.Exception ex)
@@ -688,15 +688,15 @@ internal partial class Module1
     /// never freed.
     /// </summary>
     [System.Security.SecurityCritical]
-    internal static unsafe b.LanguageSupport* languageSupportConstruct(b.LanguageSupport* support)
+    internal static unsafe CrtImplementationDetails.LanguageSupport* languageSupportConstruct(CrtImplementationDetails.LanguageSupport* support)
     {
-        messageHandleCreate((cg*)support);
+        messageHandleCreate((gcroot_String*)support);
         return support;
     }
     [System.Security.SecurityCritical]
-    internal static unsafe void languageSupportDestruct(b.LanguageSupport* support)
+    internal static unsafe void languageSupportDestruct(CrtImplementationDetails.LanguageSupport* support)
     {
-        messageHandleFree((cg*)support);
+        messageHandleFree((gcroot_String*)support);
         return;
     }
     /// <summary>
@@ -707,7 +707,7 @@ internal partial class Module1
     [System.Diagnostics.DebuggerStepThrough]
     [System.Security.SecurityCritical]
     [System.Runtime.ConstrainedExecution.ReliabilityContract(System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState, System.Runtime.ConstrainedExecution.Cer.Success)]
-    internal static unsafe void initializeLanguageSupport(b.LanguageSupport* support)
+    internal static unsafe void initializeLanguageSupport(CrtImplementationDetails.LanguageSupport* support)
     {
         bool flag = false;
         // The empty try and its finally form a constrained region, so the increment and the flag
@@ -716,7 +716,7 @@ internal partial class Module1
         System.Runtime.CompilerServices.RuntimeHelpers.PrepareConstrainedRegions();
         try
         {
-            messageHandleSet((cg*)support, "The C++ module failed to load.\n");
+            messageHandleSet((gcroot_String*)support, "The C++ module failed to load.\n");
             System.Runtime.CompilerServices.RuntimeHelpers.PrepareConstrainedRegions();
             try
             {
@@ -725,10 +725,10 @@ internal partial class Module1
             {
                 // From this point on, a failure must decrement the counter again; the flag records
                 // that.
-                System.Threading.Interlocked.Increment(ref nt);
+                System.Threading.Interlocked.Increment(ref domainCount);
                 flag = true;
             }
-            vn(support);
+            initializeModule(support);
         }
         catch (System.Exception ex)
         {
@@ -740,7 +740,7 @@ internal partial class Module1
             }
             // messageHandleGet returns whatever stage message was stored last, so the error names
             // the step that failed.
-            throwModuleLoadException(messageHandleGet((cg*)support), ex);
+            throwModuleLoadException(messageHandleGet((gcroot_String*)support), ex);
         }
         catch
         {
@@ -748,13 +748,13 @@ internal partial class Module1
             {
                 cleanup(support, null);
             }
-            throwModuleLoadException(messageHandleGet((cg*)support), (System.Exception)null);
+            throwModuleLoadException(messageHandleGet((gcroot_String*)support), (System.Exception)null);
         }
         return;
     }
     [System.Security.SecuritySafeCritical]
     [System.Diagnostics.DebuggerStepThrough]
-    internal static unsafe cg* messageHandleCreate(cg* handle)
+    internal static unsafe gcroot_String* messageHandleCreate(gcroot_String* handle)
     {
         System.IntPtr pointer = (nint)System.Runtime.InteropServices.GCHandle.Alloc((object)null);
         *(void**)handle = pointer.ToPointer();
@@ -762,7 +762,7 @@ internal partial class Module1
     }
     [System.Diagnostics.DebuggerStepThrough]
     [System.Security.SecurityCritical]
-    internal static unsafe void messageHandleFree(cg* handle)
+    internal static unsafe void messageHandleFree(gcroot_String* handle)
     {
         nint pointer = new System.IntPtr(*(long*)handle);
         System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle)pointer;
@@ -772,7 +772,7 @@ internal partial class Module1
     }
     [System.Diagnostics.DebuggerStepThrough]
     [System.Security.SecurityCritical]
-    internal static unsafe cg* messageHandleSet(cg* handle, string message)
+    internal static unsafe gcroot_String* messageHandleSet(gcroot_String* handle, string message)
     {
         nint pointer = new System.IntPtr(*(long*)handle);
         System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle)pointer;
@@ -780,7 +780,7 @@ internal partial class Module1
         return handle;
     }
     [System.Security.SecuritySafeCritical]
-    internal static unsafe string messageHandleGet(cg* handle)
+    internal static unsafe string messageHandleGet(gcroot_String* handle)
     {
         nint pointer = new System.IntPtr(*(long*)handle);
         System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle)pointer;
@@ -806,7 +806,7 @@ internal partial class Module1
     {
         // The old handle value is cleared before the new lock object is stored.
         lockHandle = null;
-        wd(value);
+        storeLockObject(value);
         return;
     }
     [System.Security.SecuritySafeCritical]
@@ -814,7 +814,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool isLockInitialized()
     {
-        return (we() != null);
+        return (getLockObject() != null);
     }
     /// <summary>
     /// The first reference creates the lock object and restarts the count at 0. Each later call
@@ -843,7 +843,7 @@ internal partial class Module1
         lockRefCount = lockRefCount - 1;
         if (lockRefCount == 0)
         {
-            wf();
+            freeLockHandle();
         }
         return;
     }
@@ -851,14 +851,14 @@ internal partial class Module1
     [System.Diagnostics.DebuggerStepThrough]
     internal static void enterLock()
     {
-        System.Threading.Monitor.Enter(we());
+        System.Threading.Monitor.Enter(getLockObject());
         return;
     }
     [System.Security.SecurityCritical]
     [System.Diagnostics.DebuggerStepThrough]
     internal static void exitLock()
     {
-        System.Threading.Monitor.Exit(we());
+        System.Threading.Monitor.Exit(getLockObject());
         return;
     }
     /// <summary>
@@ -923,10 +923,10 @@ internal partial class Module1
             System.IntPtr p = System.Runtime.InteropServices.Marshal.AllocHGlobal(256);
             // The list pointer is stored in encoded form, so it must be passed through
             // DecodePointer before it is read or written through.
-            oe = (void**)EncodePointer(p.ToPointer());
+            __onexitbegin_m = (void**)EncodePointer(p.ToPointer());
             // Start equal to end means the list is empty.
-            of = oe;
-            od = (ulong)32;
+            __onexitend_m = __onexitbegin_m;
+            __exit_list_size = (ulong)32;
             retval = 1;
         }
         return retval;
@@ -952,7 +952,7 @@ internal partial class Module1
     [System.Diagnostics.DebuggerStepThrough]
     internal static System.ModuleHandle getThisModuleHandle()
     {
-        return typeof(b.ThisModule).Module.ModuleHandle;
+        return typeof(CrtImplementationDetails.ThisModule).Module.ModuleHandle;
     }
     /// <summary>
     /// The token value is narrowed to int and resolved as a metadata method token in this module.
@@ -1154,13 +1154,13 @@ internal partial class Module1
     internal static extern unsafe bool ww(calmetix.core.fileio.File* p0);
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [DllImport("__Internal", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
-    internal static extern unsafe std.bd* wx(calmetix.core.fileio.File* p0, std.bd* p1);
+    internal static extern unsafe std.basic_string* wx(calmetix.core.fileio.File* p0, std.basic_string* p1);
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [DllImport("__Internal", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
-    internal static extern unsafe std.bd* wy(calmetix.core.fileio.File* p0, std.bd* p1);
+    internal static extern unsafe std.basic_string* wy(calmetix.core.fileio.File* p0, std.basic_string* p1);
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [DllImport("__Internal", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
-    internal static extern unsafe std.bd* wz(calmetix.core.fileio.File* p0, std.bd* p1);
+    internal static extern unsafe std.basic_string* wz(calmetix.core.fileio.File* p0, std.basic_string* p1);
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [DllImport("__Internal", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]
     internal static extern unsafe sbyte* strchr(sbyte* p0, int p1);

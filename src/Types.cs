@@ -1,6 +1,6 @@
 using System.Runtime.InteropServices;
 
-namespace b
+namespace CrtImplementationDetails
 {
     internal static class Progress
     {
@@ -16,7 +16,7 @@ namespace b
     /// </summary>
     internal struct LanguageSupport
     {
-        internal cg message;
+        internal gcroot_String message;
     }
     internal class ModuleLoadException : System.Exception
     {
@@ -86,31 +86,31 @@ internal enum __enative_startup_state
 /// DataSet and message.
 /// </summary>
 [StructLayout(LayoutKind.Sequential, Size = 8)]
-internal struct bf
+internal struct gcroot_OleDbDataReader
 {
 }
 [StructLayout(LayoutKind.Sequential, Size = 8)]
-internal struct bi
+internal struct gcroot_OleDbConnection
 {
 }
 [StructLayout(LayoutKind.Sequential, Size = 8)]
-internal struct bj
+internal struct gcroot_OleDbDataAdapter
 {
 }
 [StructLayout(LayoutKind.Sequential, Size = 8)]
-internal struct bk
+internal struct gcroot_DataSet
 {
 }
 [StructLayout(LayoutKind.Sequential, Size = 8)]
-internal struct cg
+internal struct gcroot_String
 {
 }
 internal struct ADONETInfo
 {
-    internal bi connection;
-    internal bj adapter;
-    internal bk dataSet;
-    internal bf reader;
+    internal gcroot_OleDbConnection connection;
+    internal gcroot_OleDbDataAdapter adapter;
+    internal gcroot_DataSet dataSet;
+    internal gcroot_OleDbDataReader reader;
 }
 
 /// <summary>
@@ -139,11 +139,11 @@ namespace std
     /// size at 16 and the capacity at 24; capacity 15 means the text is in place.
     /// </summary>
     [StructLayout(LayoutKind.Sequential, Size = 32)]
-    internal struct bd
+    internal struct basic_string
     {
     }
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct bb
+    internal struct _List_iterator
     {
     }
     [StructLayout(LayoutKind.Sequential, Size = 8)]
@@ -154,10 +154,10 @@ namespace std
     internal struct bn
     {
     }
-    internal struct bq
+    internal struct _List_node
     {
     }
-    internal struct bp
+    internal struct _List_val
     {
     }
     [StructLayout(LayoutKind.Sequential, Size = 8)]

@@ -13,19 +13,19 @@ public unsafe class StartTests
     public void StartRunsAndDomainUnloadTearsDownOnce()
     {
         Assert.Equal(1, Module1.isInitialized);
-        Assert.Equal(b.Progress.State.Finished, Module1.initializedVtables);
-        Assert.Equal(b.Progress.State.Finished, Module1.initializedNative);
-        Assert.Equal(b.Progress.State.Finished, Module1.initializedPerProcess);
-        Assert.Equal(b.Progress.State.Finished, Module1.initializedPerAppDomain);
-        Assert.Equal(17, (void**)Module1.DecodePointer(Module1.of) - (void**)Module1.DecodePointer(Module1.oe));
+        Assert.Equal(CrtImplementationDetails.Progress.State.Finished, Module1.initializedVtables);
+        Assert.Equal(CrtImplementationDetails.Progress.State.Finished, Module1.initializedNative);
+        Assert.Equal(CrtImplementationDetails.Progress.State.Finished, Module1.initializedPerProcess);
+        Assert.Equal(CrtImplementationDetails.Progress.State.Finished, Module1.initializedPerAppDomain);
+        Assert.Equal(17, (void**)Module1.DecodePointer(Module1.__onexitend_m) - (void**)Module1.DecodePointer(Module1.__onexitbegin_m));
         Assert.False(Module1.needsInitialization());
 
         Module1.domainUnload(null, EventArgs.Empty);
         Assert.True(Module1.needsInitialization());
-        Assert.Equal(0, Module1.nt);
+        Assert.Equal(0, Module1.domainCount);
         Assert.Equal(0, Module1.lockRefCount);
         Module1.domainUnload(null, EventArgs.Empty);
-        Assert.Equal(0, Module1.nt);
+        Assert.Equal(0, Module1.domainCount);
 
         Restart();
     }
@@ -33,21 +33,21 @@ public unsafe class StartTests
     [Fact]
     public void LoadFailsInNativeStageWhileLoaderLockIsHeld()
     {
-        int before = Module1.nt;
+        int before = Module1.domainCount;
         Module1.__native_dllmain_reason = 1;
-        b.LanguageSupport support;
-        b.LanguageSupport* pointer = Module1.languageSupportConstruct(&support);
+        CrtImplementationDetails.LanguageSupport support;
+        CrtImplementationDetails.LanguageSupport* pointer = Module1.languageSupportConstruct(&support);
         try
         {
-            var exception = Assert.Throws<b.ModuleLoadException>(() => Module1.initializeLanguageSupport(pointer));
+            var exception = Assert.Throws<CrtImplementationDetails.ModuleLoadException>(() => Module1.initializeLanguageSupport(pointer));
             Assert.Equal("The C++ module failed to load during native initialization.\n", exception.Message);
-            Assert.Equal(before, Module1.nt);
+            Assert.Equal(before, Module1.domainCount);
         }
         finally
         {
             Module1.languageSupportDestruct(&support);
             Module1.__native_dllmain_reason = uint.MaxValue;
-            Module1.initializedNative = b.Progress.State.Finished;
+            Module1.initializedNative = CrtImplementationDetails.Progress.State.Finished;
             Module1._initatexit_app_domain();
         }
     }
@@ -57,7 +57,7 @@ public unsafe class StartTests
     /// </summary>
     internal static void Restart()
     {
-        Module1.nt = 0;
+        Module1.domainCount = 0;
         typeof(Module1).TypeInitializer.Invoke(null, null);
     }
 }
@@ -76,7 +76,7 @@ public unsafe class ExitListTests
         {
             Module1._atexit_m(&Later);
         }
-        Assert.Equal(64UL, Module1.od);
+        Assert.Equal(64UL, Module1.__exit_list_size);
 
         Module1._exit_callback();
         Assert.Equal(Enumerable.Repeat("later", 20).Append("first"), calls);
@@ -112,7 +112,7 @@ public unsafe class AdoNetTests
         ADONETInfo* info = Module1.createADONETInfo();
         try
         {
-            Module1.dataSetHandleSet((bk*)&info->reader, new System.Data.DataSet());
+            Module1.dataSetHandleSet((gcroot_DataSet*)&info->reader, new System.Data.DataSet());
             Assert.Throws<InvalidCastException>(() => Module1.readerHandleGet(&info->reader));
         }
         finally
@@ -167,7 +167,7 @@ public unsafe class ComAndStringTests
         Assert.Equal(0L, *(long*)&second);
     }
 
-    static void SetString(std.bd* s, string text)
+    static void SetString(std.basic_string* s, string text)
     {
         byte[] bytes = System.Text.Encoding.ASCII.GetBytes(text + "\0");
         byte* place = (byte*)s;
@@ -181,14 +181,14 @@ public unsafe class ComAndStringTests
         *(ulong*)((byte*)s + 24) = Math.Max(15UL, (ulong)text.Length);
     }
 
-    static string Text(std.bd* s) => new string(*(ulong*)((byte*)s + 24) > 15 ? *(sbyte**)s : (sbyte*)s);
+    static string Text(std.basic_string* s) => new string(*(ulong*)((byte*)s + 24) > 15 ? *(sbyte**)s : (sbyte*)s);
 
     [Theory]
     [InlineData("short")]
     [InlineData("a text longer than fifteen chars")]
     public void AssignStringMovesAndLeavesTheSourceEmpty(string text)
     {
-        std.bd target, source;
+        std.basic_string target, source;
         SetString(&target, "a previous text on the heap");
         SetString(&source, text);
         Module1.assignString(&target, &source);
@@ -205,8 +205,8 @@ public unsafe class ComAndStringTests
     [Fact]
     public void ContainerHelpersKeepTheNodePointer()
     {
-        std.bq* node = (std.bq*)Module1.@new(16);
-        std.bb iterator;
+        std._List_node* node = (std._List_node*)Module1.@new(16);
+        std._List_iterator iterator;
         std.bn copy;
         Module1.initListIterator(&iterator, node, null);
         Module1.copyIterator((std.bg*)&iterator, &copy);
