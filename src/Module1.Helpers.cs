@@ -44,12 +44,12 @@ internal partial class Module1
         if (built && *(ulong*)((byte*)s + 24) > 15)
         {
             sbyte* block = *(sbyte**)s;
-            memcpy_s((void*)s, (ulong)16, (void*)block, newSize);
-            delete((void*)block);
+            memcpy_s(s, 16, block, newSize);
+            delete(block);
         }
-        *(ulong*)((byte*)s + 24) = (ulong)15;
+        *(ulong*)((byte*)s + 24) = 15;
         *(ulong*)((byte*)s + 16) = newSize;
-        *((sbyte*)s + newSize) = (sbyte)0;
+        *((sbyte*)s + newSize) = 0;
     }
     /// <summary>
     /// Moves right into target: a heap block is taken over, in-place text is copied with its zero.
@@ -65,10 +65,10 @@ internal partial class Module1
         }
         else
         {
-            memcpy_s((void*)target, (ulong)16, (void*)_Right, size + 1);
+            memcpy_s(target, 16, _Right, size + 1);
         }
         *(ulong*)((byte*)target + 16) = size;
         *(ulong*)((byte*)target + 24) = capacity;
-        tidyString(_Right, false, (ulong)0);
+        tidyString(_Right, false, 0);
     }
 }

@@ -532,7 +532,7 @@ internal partial class Module1
     internal static unsafe int doNothing(void* cookie)
     {
         System.GC.KeepAlive((object)int.MaxValue);
-        return (int)0u;
+        return 0;
     }
     /// <summary>
     /// True when either the per-domain state or the process-wide state has not been set up yet. The
@@ -543,7 +543,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool needsInitialization()
     {
-        return (hasPerProcessInitializers() && !hasPerProcess) || (hasNativeInitializers() && !hasNative && (int)__native_startup_state == 0);
+        return (hasPerProcessInitializers() && !hasPerProcess) || (hasNativeInitializers() && !hasNative && __native_startup_state == __enative_startup_state.__uninitialized);
     }
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool needsUninitialization()
@@ -567,22 +567,22 @@ internal partial class Module1
     }
     internal static void resetInitializedVtables()
     {
-        initializedVtables = (CrtImplementationDetails.Progress.State)0;
+        initializedVtables = CrtImplementationDetails.Progress.State.NotStarted;
         return;
     }
     internal static void resetInitializedPerProcess()
     {
-        initializedPerProcess = (CrtImplementationDetails.Progress.State)0;
+        initializedPerProcess = CrtImplementationDetails.Progress.State.NotStarted;
         return;
     }
     internal static void resetInitializedPerAppDomain()
     {
-        initializedPerAppDomain = (CrtImplementationDetails.Progress.State)0;
+        initializedPerAppDomain = CrtImplementationDetails.Progress.State.NotStarted;
         return;
     }
     internal static void resetInitializedNative()
     {
-        initializedNative = (CrtImplementationDetails.Progress.State)0;
+        initializedNative = CrtImplementationDetails.Progress.State.NotStarted;
         return;
     }
     /// <summary>
@@ -623,11 +623,11 @@ internal partial class Module1
             _cexit();
             // Returning the startup state to 0 is what lets the process-wide branch of
             // needsInitialization fire again.
-            __native_startup_state = (__enative_startup_state)0;
+            __native_startup_state = __enative_startup_state.__uninitialized;
             ranNativeStartup = false;
         }
         hasNative = false;
-        return (int)0u;
+        return 0;
     }
     /// <summary>
     /// Runs on domain unload. It does work only if this domain finished initialising, and only once
@@ -914,9 +914,8 @@ internal partial class Module1
     [System.Diagnostics.DebuggerStepThrough]
     internal static unsafe int _initatexit_m()
     {
-        bool backUpInitializers = true;
         int retval = 0;
-        if (initializeLock() == backUpInitializers)
+        if (initializeLock())
         {
             // 256 bytes hold 32 function-pointer slots of 8 bytes each, which is the size stored
             // below.
@@ -939,8 +938,7 @@ internal partial class Module1
     [System.Security.SecurityCritical]
     internal static unsafe int _initatexit_app_domain()
     {
-        bool backUpInitializers = true;
-        if (initializeLock() == backUpInitializers)
+        if (initializeLock())
         {
             System.IntPtr p = System.Runtime.InteropServices.Marshal.AllocHGlobal(256);
             __onexitbegin_app_domain = (void**)EncodePointer(p.ToPointer());
@@ -962,15 +960,8 @@ internal partial class Module1
     [System.Diagnostics.DebuggerStepThrough]
     internal static unsafe delegate*<void*> resolveMethodPointer(delegate*<void*> methodToken)
     {
-        System.IntPtr TPtr;
-        System.RuntimeMethodHandle MR;
-
-        System.ModuleHandle Module;
-
-        Module = getThisModuleHandle();
-        MR = Module.ResolveMethodHandle((int)(nint)methodToken);
-        TPtr = MR.GetFunctionPointer();
-        return (delegate*<void*>)TPtr.ToPointer();
+        System.RuntimeMethodHandle method = getThisModuleHandle().ResolveMethodHandle((int)(nint)methodToken);
+        return (delegate*<void*>)method.GetFunctionPointer().ToPointer();
     }
     /// <summary>
     /// DecodePointer reverses EncodePointer within the same process; a value encoded elsewhere will
