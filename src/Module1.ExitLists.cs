@@ -80,18 +80,12 @@ internal partial class Module1
         }
     }
     /// <summary>
-    /// Stores value as the lock object, in a new GCHandle while lockHandle is empty.
+    /// Stores value as the lock object in a new GCHandle; setLockObject clears lockHandle first.
     /// </summary>
     [System.Security.SecurityCritical]
     internal static unsafe void storeLockObject(object value)
     {
-        if (lockHandle == null)
-        {
-            lockHandle = (void*)(nint)System.Runtime.InteropServices.GCHandle.Alloc(value);
-            return;
-        }
-        System.Runtime.InteropServices.GCHandle gcHandle = System.Runtime.InteropServices.GCHandle.FromIntPtr((nint)lockHandle);
-        gcHandle.Target = value;
+        lockHandle = (void*)(nint)System.Runtime.InteropServices.GCHandle.Alloc(value);
     }
     [System.Security.SecuritySafeCritical]
     internal static unsafe object getLockObject()
